@@ -191,6 +191,7 @@ public partial class ConnectMenu : Photon.MonoBehaviour
         selectedLanguages = (selectedLanguages > -1 && selectedLanguages < languagesName.Length) ? selectedLanguages : 0;
         // Unlike the other saved indexes, selectedFrom is not checked against any array length.
         selectedFrom = PlayerPrefs.HasKey(fromPrefsName) ? PlayerPrefs.GetInt(fromPrefsName) : 0;
+        nationIndex = PlayerPrefs.GetInt("NATION");
         selectedMap = PlayerPrefs.HasKey(selectedMapPrefsName) ? PlayerPrefs.GetInt(selectedMapPrefsName) : 0;
         selectedMap = (selectedMap > -1 && selectedMap < availableMaps.Length) ? selectedMap : 0;
         // The longer screen side is set to 1000 and the shorter side is scaled to keep the aspect
@@ -210,5 +211,7 @@ public partial class ConnectMenu : Photon.MonoBehaviour
             Screen.SetResolution((int)(targetWidth * aspRat), targetWidth, true);
         }
         Application.targetFrameRate = 60;
+
+        OpenPanel(currentWindow == CurrentWindow.Profile ? profileCreatePanel : mainPanel);
     }
 }

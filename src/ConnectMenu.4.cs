@@ -1779,4 +1779,103 @@ public partial class ConnectMenu : Photon.MonoBehaviour {
 		backprofileTitle.text = xml.button9;
      	
 	}
+
+	/// <summary>
+	/// Renews the room list from the network. Update blanks the rows while refreshingRooms is set
+	/// and refills them from availableRooms once it is cleared.
+	/// </summary>
+	IEnumerator RefreshRooms ()
+	{
+		refreshingRooms = true;
+		if (!PhotonNetwork.connected)
+		{
+			PhotonNetwork.ConnectUsingSettings (networkVersion);
+		}
+		while (!PhotonNetwork.insideLobby)
+		{
+			yield return null;
+		}
+
+		availableRooms = PhotonNetwork.GetRoomList ();
+		currentPing = PhotonNetwork.GetPing ();
+		totalRooms = availableRooms.Length;
+		totalPlayers = 0;
+		for (int i = 0; i < availableRooms.Length; i++) 
+		{
+			totalPlayers = totalPlayers + availableRooms [i].playerCount;
+		}
+		refreshingRooms = false;
+	}
+
+	/// <summary>
+	/// Called by name from RandomRoom. Joins a random listed room that has a free place, through
+	/// Connect so its settings are read the same way; when none has one, offers to create a room or
+	/// to search again.
+	/// </summary>
+	void SearchRoomFinder ()
+	{
+		int[] freeRooms = new int[availableRooms.Length];
+		int freeCount = 0;
+		for (int i = 0; i < availableRooms.Length; i++) 
+		{
+			if (availableRooms [i].playerCount < availableRooms [i].maxPlayers)
+			{
+				freeRooms [freeCount] = i;
+				freeCount = freeCount + 1;
+			}
+		}
+
+		if (freeCount > 0)
+		{
+			Connect (freeRooms [Random.Range (0, freeCount)]);
+		}
+		else
+		{
+			RandomRoomcreateroomButton.gameObject.SetActive(true);
+			RandomRoomtryagainButton.gameObject.SetActive(true);
+			RandomRoomcreateroomText.text = xml.button8;
+			RandomRoomtryagainText.text = xml.button112;
+			RandomRoominfoText.text = xml.button113;
+		}
+	}
+
+	/// <summary>
+	/// Joins the room of that name, or creates it with these settings, then loads its map. The
+	/// custom properties are stored with the types Connect casts them to, and listed for the lobby
+	/// so the room list can read them. A refused join (room full) leaves loadingMap set until Back.
+	/// </summary>
+	IEnumerator JoinCreateRoom (string roomName, string mapName, int maxPlayers, string gameMode, string specMode, float roundDuration, int killLimit)
+	{
+		loadingMap = true;
+		if (!PhotonNetwork.connected)
+		{
+			PhotonNetwork.ConnectUsingSettings (networkVersion);
+		}
+		while (!PhotonNetwork.insideLobby)
+		{
+			yield return null;
+		}
+		PhotonNetwork.playerName = playerName;
+
+		RoomOptions roomOptions = new RoomOptions ();
+		roomOptions.maxPlayers = maxPlayers;
+		roomOptions.customRoomProperties = new Hashtable ();
+		roomOptions.customRoomProperties ["MapName"] = mapName;
+		roomOptions.customRoomProperties ["GameMode"] = gameMode;
+		roomOptions.customRoomProperties ["SpecMode"] = specMode;
+		roomOptions.customRoomProperties ["RoundDuration"] = roundDuration;
+		// Only FREE FOR ALL has a kill limit; Connect reads a missing one as -1.
+		if (killLimit != -1)
+		{
+			roomOptions.customRoomProperties ["KillLimit"] = killLimit;
+		}
+		roomOptions.customRoomPropertiesForLobby = new string[] { "MapName", "GameMode", "SpecMode", "RoundDuration", "KillLimit" };
+		PhotonNetwork.JoinOrCreateRoom (roomName, roomOptions, TypedLobby.Default);
+
+		while (PhotonNetwork.room == null)
+		{
+			yield return null;
+		}
+		PhotonNetwork.LoadLevel (mapName);
+	}
 }

@@ -288,7 +288,7 @@ public partial class ConnectMenu : Photon.MonoBehaviour
     private string gameModePrefsName = "SelectedGameMode";
     private string specRoomPrefsName = "SelectedSpecRoom";
     private string languagesPrefsName = "SelectedLanguages";
-    private string fromPrefsName = "SelectedFrom";
+    private string fromPrefsName = "NATION";
 	private string selectedMapPrefsName = "SelectedMap";
     private string startMoneyPrefsName = "StartMoney";
 
@@ -325,6 +325,13 @@ public partial class ConnectMenu : Photon.MonoBehaviour
         // The logo number arrives 1-based from the button and is stored 0-based. A button passing
         // 1 saves 0.
         PlayerPrefs.SetInt("LOGO", logo - 1);
+    }
+
+    public void MaskAccept(int mask)
+    {
+        // The mask number arrives 1-based from the accept button, as in the key names that Update
+        // reads and DeleteData deletes.
+        PlayerPrefs.SetInt("MASK" + mask + "CHOOSEN", 1);
     }
 
     public void RandomRoom()

@@ -1,0 +1,6 @@
+public enum CurrentWindow
+{
+    Main,
+    Profile,
+    Options
+}
