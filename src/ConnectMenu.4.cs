@@ -1661,10 +1661,8 @@ public partial class ConnectMenu : Photon.MonoBehaviour {
 
 
 			refreshtext.text = xml.button42; 
-			// The loop runs to availableRooms.Length but writes into Room_List. Room_List must
-			// therefore have at least as many rows as availableRooms has entries. Rows at or past
-			// availableRooms.Length are not touched, here or in the else branch.
-			for (int i = 0; i < availableRooms.Length; i++) 
+			// Every row is blanked, so rows past the renewed list keep no room of an earlier one.
+			for (int i = 0; i < Room_List.Length; i++) 
 			{
 				Room_List[i].room_name.text = string.Empty;
 				Room_List[i].game_mode.text = string.Empty;
@@ -1683,7 +1681,8 @@ public partial class ConnectMenu : Photon.MonoBehaviour {
 			refreshbutton.gameObject.SetActive(true);
 			refreshtext.gameObject.SetActive(false);
 
-			for (int i = 0; i < availableRooms.Length; i++) 
+			// Rooms past the last row of Room_List are not shown.
+			for (int i = 0; i < availableRooms.Length && i < Room_List.Length; i++) 
 			{
 				Room_List[i].room_name.text = availableRooms [i].name;
 				// Every listed room is expected to carry the "GameMode" and "MapName" custom
@@ -1787,6 +1786,8 @@ public partial class ConnectMenu : Photon.MonoBehaviour {
 	IEnumerator RefreshRooms ()
 	{
 		refreshingRooms = true;
+		// One frame passes before the new list is read, so Update blanks the rows first.
+		yield return null;
 		if (!PhotonNetwork.connected)
 		{
 			PhotonNetwork.ConnectUsingSettings (networkVersion);

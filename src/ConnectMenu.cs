@@ -318,6 +318,7 @@ public partial class ConnectMenu : Photon.MonoBehaviour
         // NAMECONTROL set to 1 records that a name has been saved at least once.
         PlayerPrefs.SetString("NAME", Name.text); //We save the name into player preferences   
         PlayerPrefs.SetInt("NAMECONTROL", 1);
+        playerName = Name.text;
     }
 
     public void UpdateLogo(int logo)
@@ -337,6 +338,8 @@ public partial class ConnectMenu : Photon.MonoBehaviour
     public void RandomRoom()
     {
         OpenPanel(randomroomPanel);
+        RandomRoomcreateroomButton.gameObject.SetActive(false);
+        RandomRoomtryagainButton.gameObject.SetActive(false);
         // Earlier coroutines are stopped first, so that a second refresh does not run beside one
         // still going.
         StopAllCoroutines();

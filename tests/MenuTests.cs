@@ -196,6 +196,7 @@ public class MenuTests
         Assert.Equal(new[] { "Docks", "TEAM DEATH MATCH", "0  .  10", "map1", "0" },
             new[] { row.room_name.text, row.game_mode.text, row.players.text, row.map_name.text, row.ping.text });
         Assert.Equal("Join", menu.connectTitle[0].text);
+        Assert.False(menu.Room_List[2].connectbutton.gameObject.activeSelf);
 
         menu.Plus("roomlistpage");
         menu.Plus("roomlistpage");
@@ -203,6 +204,17 @@ public class MenuTests
         Assert.Equal("2", menu.pagenumbers.text);
         Assert.False(menu.roompages[0].activeSelf);
         Assert.True(menu.roompages[1].activeSelf);
+
+        // More rooms than rows: the rows are filled and the menu goes on.
+        for (int i = 0; i < menu.Room_List.Length; i++)
+        {
+            CreateRoom("Room" + i);
+            menu.StopandBack();
+        }
+        menu.OpenPanel(menu.roomlistPanel);
+        EngineLoop.Run(1f);
+        Assert.Equal("Room7", menu.Room_List[9].room_name.text);
+        Assert.Equal("Room List", menu.MainTitle.text);
     }
 
     [Fact]
@@ -212,10 +224,13 @@ public class MenuTests
         menu.StopandBack();
         menu.OpenPanel(menu.roomlistPanel);
         EngineLoop.Run(1f);
+        menu.Name.text = "Alice";
+        menu.UpdateName();
 
         menu.Connect(0);
         EngineLoop.Run(1f);
         Assert.Equal("Arena", PhotonNetwork.room.name);
+        Assert.Equal("Alice", PhotonNetwork.playerName);
         Assert.Equal(1, PhotonNetwork.room.playerCount);
         Assert.Equal(2, output.ToString().Split("loading level map1").Length - 1);
     }
@@ -235,6 +250,12 @@ public class MenuTests
         Assert.Equal("Try Again", menu.RandomRoomtryagainText.text);
         Assert.Equal("No room found", menu.RandomRoominfoText.text);
         Assert.Null(PhotonNetwork.room);
+
+        // Try again searches without offering them until it finds no room again.
+        menu.RandomRoom();
+        EngineLoop.Frame();
+        Assert.False(menu.RandomRoomcreateroomButton.gameObject.activeSelf);
+        Assert.False(menu.RandomRoomtryagainButton.gameObject.activeSelf);
     }
 
     [Fact]
