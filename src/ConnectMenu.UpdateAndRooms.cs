@@ -1582,42 +1582,42 @@ public partial class ConnectMenu : Photon.MonoBehaviour {
 		// status mask END
 
 		//main panel
-		if (mainPanel.gameObject.GetActive())
+		if (mainPanel.gameObject.activeSelf)
 		{
 			gamelogo.gameObject.SetActive(true);
 			MainTitle.gameObject.SetActive(false);
 		}
-		else if (profileCreatePanel.GetActive())
+		else if (profileCreatePanel.activeSelf)
 		{
 			gamelogo.gameObject.SetActive(false);
 			MainTitle.gameObject.SetActive(true);
 			MainTitle.text = xml.button3;
 		}
-		else if (randomroomPanel.GetActive())
+		else if (randomroomPanel.activeSelf)
 		{
 			gamelogo.gameObject.SetActive(false);
 			MainTitle.gameObject.SetActive(true);
 			MainTitle.text = xml.button5;
 		}
-		else if (createroomPanel.GetActive())
+		else if (createroomPanel.activeSelf)
 		{
 			gamelogo.gameObject.SetActive(false);
 			MainTitle.gameObject.SetActive(true);
 			MainTitle.text = xml.button8;
 		}
-		else if (roomlistPanel.GetActive())
+		else if (roomlistPanel.activeSelf)
 		{
 			gamelogo.gameObject.SetActive(false);
 			MainTitle.gameObject.SetActive(true);
 			MainTitle.text = xml.button7;
 		}
-		else if (optionsPanel.GetActive())
+		else if (optionsPanel.activeSelf)
 		{
 			gamelogo.gameObject.SetActive(false);
 			MainTitle.gameObject.SetActive(true);
 			MainTitle.text = xml.button2;
 		}
-		else if (socialPanel.GetActive())
+		else if (socialPanel.activeSelf)
 		{
 			gamelogo.gameObject.SetActive(false);
 			MainTitle.gameObject.SetActive(true);

@@ -42,11 +42,6 @@ namespace UnityEngine
             active = value;
         }
 
-        public bool GetActive()
-        {
-            return active;
-        }
-
         public T AddComponent<T>() where T : Component
         {
             return (T)AddComponent(typeof(T));
