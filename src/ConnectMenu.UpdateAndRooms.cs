@@ -1711,7 +1711,7 @@ public partial class ConnectMenu : Photon.MonoBehaviour {
 
 		// The typed room name is copied into tmpRoomName every frame, so it always mirrors the
 		// current contents of the input field.
-		tmpRoomName = RoomName.text.ToString();
+		tmpRoomName = RoomName.text;
 		RoomNameTitle.text = xml.button12;
 
 

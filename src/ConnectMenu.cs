@@ -417,7 +417,7 @@ public partial class ConnectMenu : Photon.MonoBehaviour
         CancelInvoke();
 
         //we need to leave the room if joined
-        if (((PhotonNetwork.room != null)))
+        if (PhotonNetwork.room != null)
         {
 			PhotonNetwork.LeaveRoom();
         }
